@@ -868,7 +868,7 @@ namespace VTMBedit
                     lastNode.Nodes.Clear();
                     lastNode.ForeColor = Color.Gray;
                     dlgTree.SelectedNode.Nodes.Add(lastNode);
-                    SetNodeColor(lastLine, dlgTree.SelectedNode);
+                    SetNodeColor(d, dlgTree.SelectedNode);
                     dlgTree.EndUpdate();
                 }
                 catch
@@ -1368,6 +1368,7 @@ namespace VTMBedit
                 dlgLines.Remove(dlgTree.SelectedNode);
                 dlgIndex.Remove(d.indx);
                 dlgTree.SelectedNode.Remove();
+                changed = true;
             }
         }
 

@@ -144,4 +144,51 @@ public class EditorTests : IDisposable
         Assert.Equal(Color.Gray, marker.ForeColor);
         Assert.Equal("{ 1 } Hello", top[5].Nodes[0].Text);
     }
+
+    [Fact]
+    public void EditingALineStoresItAndUpdatesItsNode()
+    {
+        dlgedit w = OpenSample();
+
+        TreeNode n = Select(w, Line(w, 2));
+        Box(w, 1).Text = "Flirt";
+        Assert.Equal("Flirt", n.Text);
+        Box(w, 4).Text = "x";
+        Assert.Equal(Color.Khaki, n.ForeColor);
+
+        // A link to an NPC line: a new marker, and the response keeps its own colour.
+        Box(w, 3).Text = "1";
+        Assert.Equal("{ 1 } Hello", n.Nodes.Cast<TreeNode>().Single().Text);
+        Assert.Equal(Color.Gray, n.Nodes[0].ForeColor);
+        Assert.Equal(Color.Khaki, n.ForeColor);
+
+        Box(w, 3).Text = "0";
+        Assert.Empty(n.Nodes);
+        Assert.Equal(Color.Salmon, n.ForeColor);
+
+        TreeNode s = Select(w, Line(w, 101));
+        Box(w, 4).Text = "npc.met == 2";
+        Assert.Equal("(Starting Condition) -> npc.met == 2", s.Text);
+
+        Select(w, Line(w, 3));
+        Assert.Equal("DLGe - a.dlg* { 3 } ", w.Text);
+    }
+
+    [Fact]
+    public void DeleteRemovesResponsesOnlyAndMarksTheFileChanged()
+    {
+        dlgedit w = OpenSample();
+
+        Select(w, Line(w, 3));
+        Click(w, "deleteResponseToolStripMenuItem");
+        Select(w, Line(w, 1));
+        Click(w, "deleteResponseToolStripMenuItem");
+        Select(w, Line(w, 6));
+        Click(w, "deleteResponseToolStripMenuItem");
+
+        Assert.Equal(new[] { "2", "5" }, Line(w, 1).Nodes.Cast<TreeNode>().Select(n => n.Name));
+        Assert.Equal(7, Tree(w).Nodes.Count);
+        Select(w, Line(w, 2));
+        Assert.Equal("DLGe - a.dlg* { 2 } ", w.Text);
+    }
 }
