@@ -146,6 +146,105 @@ public class EditorTests : IDisposable
     }
 
     [Fact]
+    public void RowsAreClassifiedInOrder()
+    {
+        dlgedit w = Open(Write("c.dlg",
+            Row("1", "Npc", "f", "#"),
+            Row("2", "(auto-end)", "", "10"),
+            Row("3", "Only text", "", "0"),
+            Row("4", "Empty", "", "", "cond"),
+            Row("5", "", "", "10", "no text"),
+            Row("6", "Note"),
+            Row("10", "Target", "f", "#")));
+
+        Assert.Equal(new[] { "{ 1 } Npc", "{ 6 } Note", "{ 10 } Target" }, Tree(w).Nodes.Cast<TreeNode>().Select(n => n.Text));
+        TreeNodeCollection responses = Tree(w).Nodes[0].Nodes;
+        Assert.Equal(new[] { "(auto-end)", "Only text", "Empty" }, responses.Cast<TreeNode>().Select(n => n.Text));
+        Assert.All(responses.Cast<TreeNode>(), n => Assert.Equal(Color.Salmon, n.ForeColor));
+        Assert.All(responses.Cast<TreeNode>(), n => Assert.Empty(n.Nodes));
+        Assert.Equal(Color.Orchid, Tree(w).Nodes[1].ForeColor);
+        Assert.Empty(Tree(w).Nodes.Find("5", true));
+    }
+
+    [Fact]
+    public void FolderTreeListsEveryFileAndOpensOne()
+    {
+        Write("b.dlg", Sample);
+        Write("sub/c.dlg", Row("7", "Other", "f", "#"));
+        dlgedit w = Open(Write("a.dlg", Sample));
+
+        List<TreeNode> leaves = new List<TreeNode>();
+        foreach (TreeNode d in Files(w).Nodes)
+        { leaves.AddRange(d.Nodes.Cast<TreeNode>()); }
+        Assert.Equal(new[] { "a.dlg", "b.dlg", "c.dlg" }, leaves.Select(n => n.Text));
+
+        Files(w).SelectedNode = FileNode(w, "c.dlg");
+        Click(w, "openToolStripMenuItem");
+        Assert.Equal("DLGe - c.dlg", w.Text);
+        Assert.Equal("{ 7 } Other", Tree(w).Nodes.Cast<TreeNode>().Single().Text);
+    }
+
+    [Fact]
+    public void OpenInNewWindowOpensFurtherWindowsThatOutliveTheFirst()
+    {
+        Write("b.dlg", Sample);
+        Write("c.dlg", Sample);
+        dlgedit first = new dlgedit(folder, Write("a.dlg", Sample));
+        windows.Add(first);
+        Program.Show(first);
+
+        Files(first).SelectedNode = FileNode(first, "b.dlg");
+        Click(first, "openInNewWindowToolStripMenuItem");
+        dlgedit second = Application.OpenForms.OfType<dlgedit>().Single(f => f.Text == "DLGe - b.dlg");
+        windows.Add(second);
+
+        Files(second).SelectedNode = FileNode(second, "c.dlg");
+        Click(second, "openInNewWindowToolStripMenuItem");
+        dlgedit third = Application.OpenForms.OfType<dlgedit>().Single(f => f.Text == "DLGe - c.dlg");
+        windows.Add(third);
+        Assert.Equal(7, Tree(third).Nodes.Count);
+
+        first.Close();
+        Assert.True(first.IsDisposed);
+        Assert.True(second.Visible && third.Visible);
+    }
+
+    [Fact]
+    public void CopyPathCopiesTheFolderOrTheSelectedNode()
+    {
+        dlgedit w = OpenSample();
+
+        Files(w).SelectedNode = null;
+        Click(w, "copyPathToolStripMenuItem");
+        Assert.Equal(folder.FullName, Clipboard.GetText());
+
+        TreeNode a = FileNode(w, "a.dlg");
+        Files(w).SelectedNode = a;
+        Click(w, "copyPathToolStripMenuItem");
+        Assert.Equal(folder.FullName + "\\" + a.FullPath, Clipboard.GetText());
+    }
+
+    [Fact]
+    public void SelectingALineShowsItsFields()
+    {
+        dlgedit w = OpenSample();
+
+        Select(w, Line(w, 12));
+        Assert.Equal(new[] { "Persuade", "Persuade f", "1", "persuasion > 1", "act()", "bru", "gan", "nos", "tor", "tre", "ven", "mal" },
+                     Enumerable.Range(1, 12).Select(i => Box(w, i).Text));
+        Assert.Equal("DLGe - a.dlg { 12 } ", w.Text);
+
+        Select(w, Line(w, 12).Nodes[0]);
+        Assert.All(Enumerable.Range(1, 12), i => Assert.False(Box(w, i).Enabled));
+
+        Select(w, Line(w, 101));
+        Assert.Equal(new[] { 3, 4, 5 }, Enumerable.Range(1, 12).Where(i => Box(w, i).Enabled));
+
+        Select(w, Line(w, 10));
+        Assert.Equal(Enumerable.Range(1, 12).Where(i => i != 3), Enumerable.Range(1, 12).Where(i => Box(w, i).Enabled));
+    }
+
+    [Fact]
     public void EditingALineStoresItAndUpdatesItsNode()
     {
         dlgedit w = OpenSample();
@@ -175,6 +274,178 @@ public class EditorTests : IDisposable
     }
 
     [Fact]
+    public void ConditionColoursFollowTheFirstKeyword()
+    {
+        dlgedit w = OpenSample();
+        TreeNode n = Select(w, Line(w, 11));
+
+        Box(w, 5).Text = "act()";
+        Assert.Equal(Color.Khaki, n.ForeColor);
+        Box(w, 5).Text = "";
+        Assert.Equal(Color.Gainsboro, n.ForeColor);
+
+        var colours = new[]
+        {
+            Tuple.Create("Dominate or Seduction", Color.Fuchsia),
+            Tuple.Create("dominate or persuasion", Color.RoyalBlue),
+            Tuple.Create("dominate or intimidate", Color.LimeGreen),
+            Tuple.Create("thaumaturgy or dominate", Color.Red),
+            Tuple.Create("thaumaturgy", Color.Red),
+            Tuple.Create("dementation", Color.Red),
+            Tuple.Create("other", Color.Khaki),
+        };
+        foreach (var c in colours)
+        {
+            Box(w, 4).Text = c.Item1;
+            Assert.Equal(c.Item2, n.ForeColor);
+        }
+    }
+
+    [Fact]
+    public void LinkBoxErrorsTurnRedAndStoreNothing()
+    {
+        dlgedit w = OpenSample();
+        TreeNode n = Select(w, Line(w, 11));
+
+        foreach (string bad in new[] { "#", "99", "abc" })
+        {
+            Box(w, 3).Text = bad;
+            Assert.Equal(Color.Red, Box(w, 3).ForeColor);
+            Assert.Equal("{ 1 } Hello", n.Nodes.Cast<TreeNode>().Single().Text);
+        }
+
+        Select(w, Line(w, 12));
+        Select(w, n);
+        Assert.Equal("1", Box(w, 3).Text);
+    }
+
+    [Fact]
+    public void CopyIndexCopiesARealLinesIndexOnly()
+    {
+        dlgedit w = OpenSample();
+
+        Select(w, Line(w, 12));
+        Click(w, "copyIndexToolStripMenuItem");
+        Assert.Equal("12", Clipboard.GetText());
+
+        Select(w, Line(w, 2).Nodes[0]);
+        Click(w, "copyIndexToolStripMenuItem");
+        Assert.Equal("12", Clipboard.GetText());
+    }
+
+    [Fact]
+    public void MarkedResponsePastesIntoAnotherWindowAtTheFirstFreeIndex()
+    {
+        dlgedit from = OpenSample();
+        dlgedit into = Open(Write("b.dlg", Sample));
+
+        Select(from, Line(from, 12));
+        Click(from, "copyResponseToolStripMenuItem");
+        Select(into, Line(into, 3));
+        Click(into, "pasteResponseToolStripMenuItem");
+
+        TreeNode pasted = Line(into, 1).Nodes[2];
+        Assert.Equal("4", pasted.Name);
+        Assert.Equal("Persuade", pasted.Text);
+        Assert.Equal(Color.RoyalBlue, pasted.ForeColor);
+    }
+
+    [Fact]
+    public void ExpandAllAndCollapseAllKeepTheSelection()
+    {
+        dlgedit w = OpenSample();
+        TreeNode back = Select(w, Line(w, 11));
+
+        Click(w, "cToolStripMenuItem");
+        Assert.False(Line(w, 1).IsExpanded);
+        Assert.Same(back, Tree(w).SelectedNode);
+
+        Click(w, "expandToolStripMenuItem");
+        Assert.True(Line(w, 1).IsExpanded && Line(w, 2).IsExpanded);
+        Assert.Same(back, Tree(w).SelectedNode);
+    }
+
+    [Fact]
+    public void NewNpcLineGoesAfterTheSelectedOneWithItsIndexClamped()
+    {
+        dlgedit w = OpenSample();
+
+        // After 10 (last response 12, next line 30): 29 - 9 = 20, inside 13..22.
+        Select(w, Line(w, 10));
+        Click(w, "attemptToAddNewNPCLineToolStripMenuItem");
+        Assert.Equal("{ 20 } NEW NPC LINE", Tree(w).Nodes[3].Text);
+
+        // After 30 (last response 31, next line 100): 99 - 9 = 90, clamped to 32 + 9.
+        Select(w, Line(w, 30));
+        Click(w, "attemptToAddNewNPCLineToolStripMenuItem");
+        Assert.Equal("{ 41 } NEW NPC LINE", Tree(w).Nodes[5].Text);
+    }
+
+    [Fact]
+    public void NewResponseTakesTheFirstFreeIndexAtItsPlace()
+    {
+        dlgedit w = OpenSample();
+
+        Select(w, Line(w, 1));
+        Click(w, "attemptToInjectLineToolStripMenuItem");
+
+        Assert.Equal(new[] { "2", "3", "4", "5" }, Line(w, 1).Nodes.Cast<TreeNode>().Select(n => n.Name));
+        Assert.Equal("NEW RESPONSE", Line(w, 4).Text);
+    }
+
+    [Fact]
+    public void NewStartingConditionIsAppendedAboveTheLastIndex()
+    {
+        dlgedit w = OpenSample();
+
+        Click(w, "addNewStartingConditionToolStripMenuItem");
+
+        TreeNode n = Tree(w).Nodes[Tree(w).Nodes.Count - 1];
+        Assert.Equal("(Starting Condition) -> 1", n.Text);
+        Assert.Equal("103", n.Name);
+    }
+
+    [Fact]
+    public void RaiseAndLowerTradePlaceAndIndex()
+    {
+        dlgedit w = OpenSample();
+
+        TreeNode bye = Select(w, Line(w, 3));
+        Click(w, "moveResponseUpToolStripMenuItem");
+        Assert.Equal(0, bye.Index);
+        Assert.Contains("{ 2 }", w.Text);
+
+        Key(w, Keys.Down | Keys.Control);
+        Assert.Equal(1, bye.Index);
+        Assert.Contains("{ 3 }", w.Text);
+
+        TreeNode start = Select(w, Line(w, 102));
+        Key(w, Keys.Up | Keys.Control);
+        Assert.Equal(5, start.Index);
+        Assert.Contains("{ 101 }", w.Text);
+
+        TreeNode npc = Select(w, Line(w, 10));
+        Click(w, "moveResponseUpToolStripMenuItem");
+        Assert.Equal(2, npc.Index);
+    }
+
+    [Fact]
+    public void FollowLinkJumpsFromAMarkerAndStepsInElsewhere()
+    {
+        dlgedit w = OpenSample();
+
+        Select(w, Line(w, 2).Nodes[0]);
+        Click(w, "followLinkenterToolStripMenuItem");
+        Assert.Same(Line(w, 10), Tree(w).SelectedNode);
+        Assert.False(Line(w, 1).IsExpanded);
+
+        Select(w, Line(w, 1));
+        Key(w, Keys.Return);
+        Assert.True(Line(w, 1).IsExpanded);
+        Assert.Same(Line(w, 2), Tree(w).SelectedNode);
+    }
+
+    [Fact]
     public void DeleteRemovesResponsesOnlyAndMarksTheFileChanged()
     {
         dlgedit w = OpenSample();
@@ -190,5 +461,65 @@ public class EditorTests : IDisposable
         Assert.Equal(7, Tree(w).Nodes.Count);
         Select(w, Line(w, 2));
         Assert.Equal("DLGe - a.dlg* { 2 } ", w.Text);
+    }
+
+    [Fact]
+    public void SaveWritesTheTreeBackAndKeepsTheFirstBackup()
+    {
+        string[] rows =
+        {
+            Row("1", "Café – 5 €", "Hi", "#"),
+            Row("2", "Bye", "", "0", "cond", "act", "bru", "gan", "nos", "tor", "tre", "ven", "Malk"),
+            Row("3", "Go", "", "1", "seduction"),
+            Row("4", "(Starting Condition)", "", "1", "npc.met == 0"),
+        };
+        FileInfo f = Write("s.dlg", rows);
+        byte[] original = File.ReadAllBytes(f.FullName);
+        dlgedit w = Open(f);
+
+        Select(w, Line(w, 2));
+        Box(w, 2).Text = "Tschüß";
+        Click(w, "saveToolStripMenuItem");
+
+        rows[1] = Row("2", "Bye", "Tschüß", "0", "cond", "act", "bru", "gan", "nos", "tor", "tre", "ven", "Malk");
+        Encoding wind = Encoding.GetEncoding(1252);
+        Assert.Equal(wind.GetBytes(string.Concat(rows.Select(r => r + Environment.NewLine))), File.ReadAllBytes(f.FullName));
+        Assert.Equal(original, File.ReadAllBytes(f.FullName + ".bak"));
+        Assert.Equal("DLGe - s.dlg", w.Text);
+
+        Box(w, 2).Text = "";
+        Click(w, "saveToolStripMenuItem");
+        Assert.Equal(original, File.ReadAllBytes(f.FullName + ".bak"));
+    }
+
+    [Fact]
+    public void SearchFindsEachMatchInTurnAndWraps()
+    {
+        dlgedit w = OpenSample();
+        TextBox query = Get<TextBox>(w, "textBox1");
+
+        query.Text = "1";
+        Assert.Same(Line(w, 1), Tree(w).SelectedNode);
+        Assert.Equal(Color.Orange, Line(w, 1).BackColor);
+        Assert.Equal(Color.Black, Line(w, 1).ForeColor);
+
+        Key(w, Keys.F3);
+        Assert.Same(Line(w, 11), Tree(w).SelectedNode);
+        Assert.Equal(Color.Orange, Line(w, 1).ForeColor);
+        Get<Button>(w, "button2").PerformClick();
+        Assert.Same(Line(w, 12), Tree(w).SelectedNode);
+        Key(w, Keys.F3);
+        Assert.Same(Line(w, 101), Tree(w).SelectedNode);
+        Key(w, Keys.F3);
+        Assert.Same(Line(w, 102), Tree(w).SelectedNode);
+        Key(w, Keys.F3);
+        Assert.Same(Line(w, 1), Tree(w).SelectedNode);
+
+        query.Text = "PERSUASION";
+        Assert.Same(Line(w, 12), Tree(w).SelectedNode);
+
+        query.Text = "nothing like it";
+        Assert.Equal(Color.RoyalBlue, Line(w, 12).ForeColor);
+        Assert.Equal(Color.Black, Line(w, 12).BackColor);
     }
 }
