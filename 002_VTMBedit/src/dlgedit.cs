@@ -126,11 +126,12 @@ namespace VTMBedit
 
             foreach (FileInfo fi in dlgPath.GetFiles("*.dlg", SearchOption.AllDirectories))
             {
-                // Each file is placed under nodes for its folders relative to the chosen folder.
-                // Nodes are keyed by folder name so siblings merge.
+                // Each file is placed under nodes for its folders relative to the chosen folder, so a
+                // file in the chosen folder itself sits at the top. Nodes are keyed by folder name so
+                // siblings merge.
                 string shortName = fi.DirectoryName.Replace(dlgPath.FullName, "");
 
-                string[] dirs = shortName.Trim('\\').Split('\\');
+                string[] dirs = shortName.Trim('\\').Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
 
                 TreeNodeCollection cur = dlgPathTree.Nodes;
                 foreach (string d in dirs)
@@ -1210,8 +1211,10 @@ namespace VTMBedit
 
 
             // This needs at least one top-level node: with an empty tree, Nodes[-1] throws. The
-            // new index is one above the last top-level line.
+            // new index is the first free one above the last top-level line.
             int newIndex = dlgLines[dlgTree.Nodes[dlgTree.Nodes.Count - 1]].indx + 1;
+            while (dlgIndex.ContainsKey(newIndex))
+            { newIndex++; }
 
             // Add new starting condition to DLG
             DLGLine x = new DLGLine();
@@ -1257,17 +1260,23 @@ namespace VTMBedit
 
             TreeNode n = dlgTree.SelectedNode;
 
+            // NPC lines and comments never move, so nothing trades places with one.
             TreeNode m = n.PrevNode;
-            if (m == null)
+            if (m == null || dlgLines[m].npcl)
             { return; }
 
-            // The two lines trade index values before they trade places, so tree order and index
-            // order stay ascending together. Both are written back in tree order.
+            // The two lines trade index values, with their dlgIndex entries and node names, before
+            // they trade places, so tree order and index order stay ascending together. Both are
+            // written back in tree order.
             int i = m.Index;
             DLGLine x = dlgLines[m];
             int j = x.indx;
             x.indx = d.indx;
             d.indx = j;
+            dlgIndex[x.indx] = m;
+            dlgIndex[d.indx] = n;
+            m.Name = "" + x.indx;
+            n.Name = "" + d.indx;
 
             dlgTree.BeginUpdate();
             if (d.stcd)
@@ -1310,8 +1319,9 @@ namespace VTMBedit
 
             TreeNode n = dlgTree.SelectedNode;
 
+            // NPC lines and comments never move, so nothing trades places with one.
             TreeNode m = n.NextNode;
-            if (m == null)
+            if (m == null || dlgLines[m].npcl)
             { return; }
 
             // Moving down is done by moving m in front of n, at n's old position.
@@ -1320,6 +1330,10 @@ namespace VTMBedit
             int j = x.indx;
             x.indx = d.indx;
             d.indx = j;
+            dlgIndex[x.indx] = m;
+            dlgIndex[d.indx] = n;
+            m.Name = "" + x.indx;
+            n.Name = "" + d.indx;
 
             dlgTree.BeginUpdate();
             if (d.stcd)
@@ -1347,6 +1361,9 @@ namespace VTMBedit
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (current == null)
+            { return; }
+
             SaveFile();
         }
 

@@ -173,10 +173,10 @@ public class EditorTests : IDisposable
         Write("sub/c.dlg", Row("7", "Other", "f", "#"));
         dlgedit w = Open(Write("a.dlg", Sample));
 
-        List<TreeNode> leaves = new List<TreeNode>();
-        foreach (TreeNode d in Files(w).Nodes)
-        { leaves.AddRange(d.Nodes.Cast<TreeNode>()); }
-        Assert.Equal(new[] { "a.dlg", "b.dlg", "c.dlg" }, leaves.Select(n => n.Text));
+        // Files in the chosen folder sit at the top, the others under their folder's node.
+        TreeNode[] top = Files(w).Nodes.Cast<TreeNode>().ToArray();
+        Assert.Equal(new[] { "a.dlg", "b.dlg" }, top.Where(n => n.Nodes.Count == 0).Select(n => n.Text));
+        Assert.Equal("c.dlg", top.Single(n => n.Nodes.Count > 0).Nodes.Cast<TreeNode>().Single().Text);
 
         Files(w).SelectedNode = FileNode(w, "c.dlg");
         Click(w, "openToolStripMenuItem");
@@ -403,6 +403,11 @@ public class EditorTests : IDisposable
         TreeNode n = Tree(w).Nodes[Tree(w).Nodes.Count - 1];
         Assert.Equal("(Starting Condition) -> 1", n.Text);
         Assert.Equal("103", n.Name);
+
+        // The last line's responses follow it directly, so the next free index is taken.
+        dlgedit v = Open(Write("b.dlg", Row("1", "Npc", "f", "#"), Row("2", "Bye", "", "0")));
+        Click(v, "addNewStartingConditionToolStripMenuItem");
+        Assert.Equal("3", Tree(v).Nodes[1].Name);
     }
 
     [Fact]
@@ -414,7 +419,12 @@ public class EditorTests : IDisposable
         Click(w, "moveResponseUpToolStripMenuItem");
         Assert.Equal(0, bye.Index);
         Assert.Contains("{ 2 }", w.Text);
+        Assert.Same(bye, Line(w, 2));
+        Select(w, Line(w, 11));
+        Box(w, 3).Text = "2";
+        Assert.Equal("Bye", Line(w, 11).Nodes[0].Text);
 
+        Select(w, bye);
         Key(w, Keys.Down | Keys.Control);
         Assert.Equal(1, bye.Index);
         Assert.Contains("{ 3 }", w.Text);
@@ -423,6 +433,8 @@ public class EditorTests : IDisposable
         Key(w, Keys.Up | Keys.Control);
         Assert.Equal(5, start.Index);
         Assert.Contains("{ 101 }", w.Text);
+        Key(w, Keys.Up | Keys.Control);
+        Assert.Equal(5, start.Index);
 
         TreeNode npc = Select(w, Line(w, 10));
         Click(w, "moveResponseUpToolStripMenuItem");
