@@ -1,10 +1,10 @@
 // Stand-in for the native module that std.NativeValue hands its values to. It does the
-// module's two calls on the value's 28 bytes: kp copies them, kq clears them.
+// module's two calls on the value's 28 bytes: Assign copies them, Destroy clears them.
 namespace std
 {
     internal static unsafe class Module1
     {
-        internal static void kp(NativeValue* target, NativeValue* source)
+        internal static void Assign(NativeValue* target, NativeValue* source)
         {
             byte* t = (byte*)target;
             byte* s = (byte*)source;
@@ -12,7 +12,7 @@ namespace std
             { t[i] = s[i]; }
         }
 
-        internal static void kq(NativeValue* target)
+        internal static void Destroy(NativeValue* target)
         {
             byte* t = (byte*)target;
             for (int i = 0; i < sizeof(NativeValue); i++)

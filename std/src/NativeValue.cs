@@ -18,13 +18,13 @@ namespace std
         public static unsafe void Assign(NativeValue* target, NativeValue* source)
         {
             // Pointers pass to native code unchecked for null.
-            Module1.kp(target, source);
+            Module1.Assign(target, source);
         }
 
         [SpecialName]
         public static unsafe void Destroy(NativeValue* target)
         {
-            Module1.kq(target);
+            Module1.Destroy(target);
         }
     }
 }
