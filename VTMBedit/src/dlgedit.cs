@@ -270,7 +270,7 @@ namespace VTMBedit
 
             // The file is split on LF only. A trailing CR after the last '}' forms its own part
             // with no '{', and GetElement ignores it.
-            string[] lines = sr.ReadToEnd().Split(Convert.ToChar(0x0a));
+            string[] lines = sr.ReadToEnd().Split('\n');
             sr.Close();
 
             TreeNode root = null;
